@@ -1,0 +1,140 @@
+// The start: it does the part of Unity's player. It builds each scene (Scenes.cs) and runs its
+// frames from typed commands, printing the screen as text.
+using System;
+using System.Linq;
+using System.Text;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+
+public static class Game
+{
+    static StringBuilder output = new StringBuilder();
+    public static bool ended;
+
+    public static void Main()
+    {
+        Start();
+        Console.Write(Take());
+        string line;
+        while (!ended && (line = Console.ReadLine()) != null) Console.Write(Run(line));
+    }
+
+    // Loads the first scene afresh: the tests start each game this way.
+    public static void Start()
+    {
+        ended = false;
+        Engine.quit = false;
+        Time.timeScale = 1;
+        Engine.buildScene = name =>
+        {
+            output.AppendLine($"-- scene {name} loaded");
+            Scenes.Build(name);
+        };
+        Engine.LoadScene("MainMenu");
+        Engine.Step();
+    }
+
+    static string Take()
+    {
+        string text = output.ToString();
+        output.Clear();
+        return text;
+    }
+
+    // Runs the command lines, each followed by at least one frame, and returns what they printed.
+    public static string Run(params string[] lines)
+    {
+        foreach (string line in lines.SelectMany(l => l.Split('\n')))
+        {
+            if (ended) break;
+            Command(line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries));
+            if (Engine.quit && !ended)
+            {
+                output.AppendLine("-- the game quit");
+                ended = true;
+            }
+        }
+        return Take();
+    }
+
+    public static GameObject Find(string name) => Engine.objects.FirstOrDefault(o => o.name == name);
+    public static T Find<T>(string name) => Find(name).GetComponent<T>();
+
+    static void Frames(float seconds)
+    {
+        for (int i = 0, n = Math.Max(1, (int)Math.Round(seconds * 60)); i < n && !Engine.quit; i++) Engine.Step();
+    }
+
+    static void Command(string[] words)
+    {
+        if (words.Length == 0) return;
+        string arg = words.Length > 1 ? words[1] : "";
+        switch (words[0])
+        {
+            case "click":
+            case "hover":
+            case "leave":
+                GameObject target = Find(arg);
+                if (target == null || !target.activeInHierarchy) { output.AppendLine($"no active object named '{arg}'"); return; }
+                if (words[0] == "hover") foreach (IPointerEnterHandler h in target.GetComponents<IPointerEnterHandler>()) h.OnPointerEnter(new PointerEventData());
+                else if (words[0] == "leave") foreach (IPointerExitHandler h in target.GetComponents<IPointerExitHandler>()) h.OnPointerExit(new PointerEventData());
+                else if (target.GetComponent<Button>() is Button button)
+                {
+                    if (!button.interactable) { output.AppendLine($"'{arg}' is not interactable"); return; }
+                    button.onClick.Invoke();
+                }
+                else foreach (MonoBehaviour b in target.GetComponents<MonoBehaviour>().Where(b => b.enabled)) Engine.Send(b, "OnMouseDown");
+                Frames(0);
+                break;
+            case "press":
+            case "hold":
+                if (!Enum.TryParse(arg, true, out KeyCode key) || !Enum.IsDefined(key) || key == KeyCode.None) { output.AppendLine($"no key named '{arg}'"); return; }
+                float seconds = 0;
+                if (words[0] == "hold" && (words.Length < 3 || !float.TryParse(words[2], out seconds))) { output.AppendLine("hold takes a key and seconds"); return; }
+                Input.Press(key);
+                Frames(seconds);
+                Input.Release(key);
+                Frames(0);
+                break;
+            case "scroll":
+                if (!float.TryParse(arg, out float amount)) { output.AppendLine("scroll takes a number"); return; }
+                Input.Scroll(amount);
+                Frames(0);
+                break;
+            case "wait":
+                if (!float.TryParse(arg, out float time)) { output.AppendLine("wait takes seconds"); return; }
+                Frames(time);
+                break;
+            case "show":
+                Show();
+                Frames(0);
+                break;
+            case "quit":
+                ended = true;
+                break;
+            default:
+                output.AppendLine($"unknown command '{words[0]}'");
+                break;
+        }
+    }
+
+    static void Show()
+    {
+        output.AppendLine($"== {Engine.scene} ==");
+        foreach (GameObject o in Engine.objects.Where(o => o.activeInHierarchy))
+        {
+            StringBuilder line = new StringBuilder();
+            if (o.GetComponent<Button>() is Button button) line.Append(button.interactable ? " [button]" : " [button, locked]");
+            if (o.GetComponent<Image>() is Image image && image.enabled) line.Append(" [image]");
+            if (o.GetComponent<SpriteRenderer>() is SpriteRenderer sprite) line.Append($" [sprite {sprite.sprite?.name ?? "none"}]");
+            if (o.GetComponent<AudioSource>() is AudioSource audio) line.Append($" [sound {audio.clip?.name ?? "none"}, {(audio.isPlaying ? "playing" : "paused")}]");
+            if (o.GetComponent<Text>() is Text text && text.enabled)
+            {
+                if (text.color.ToString() != "white") line.Append($" [{text.color}]");
+                line.Append(": " + text.text.Replace("\n", " ").Trim());
+            }
+            if (line.Length > 0) output.AppendLine(o.name + line);
+        }
+    }
+}
