@@ -11,6 +11,7 @@ public static class Game
 {
     static StringBuilder output = new StringBuilder();
     public static bool ended;
+    static bool fresh;
 
     public static void Main()
     {
@@ -26,13 +27,15 @@ public static class Game
         ended = false;
         Engine.quit = false;
         Time.timeScale = 1;
+        foreach (KeyCode key in Enum.GetValues<KeyCode>()) if (Input.GetKey(key)) Input.Release(key);
         Engine.buildScene = name =>
         {
             output.AppendLine($"-- scene {name} loaded");
+            fresh = true;
             Scenes.Build(name);
         };
         Engine.LoadScene("MainMenu");
-        Engine.Step();
+        Settle();
     }
 
     static string Take()
@@ -64,6 +67,17 @@ public static class Game
     static void Frames(float seconds)
     {
         for (int i = 0, n = Math.Max(1, (int)Math.Round(seconds * 60)); i < n && !Engine.quit; i++) Engine.Step();
+        Settle();
+    }
+
+    // A scene that has just loaded shows after its first frame, as in Unity.
+    static void Settle()
+    {
+        while (fresh && !Engine.quit)
+        {
+            fresh = false;
+            Engine.Step();
+        }
     }
 
     static void Command(string[] words)
@@ -125,6 +139,7 @@ public static class Game
         foreach (GameObject o in Engine.objects.Where(o => o.activeInHierarchy))
         {
             StringBuilder line = new StringBuilder();
+            if (o.GetComponent<Rigidbody2D>() != null) line.Append($" at {o.transform.position}");
             if (o.GetComponent<Button>() is Button button) line.Append(button.interactable ? " [button]" : " [button, locked]");
             if (o.GetComponent<Image>() is Image image && image.enabled) line.Append(" [image]");
             if (o.GetComponent<SpriteRenderer>() is SpriteRenderer sprite) line.Append($" [sprite {sprite.sprite?.name ?? "none"}]");
