@@ -2,15 +2,15 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// The farming loop, played from the start: the menu's Play, then typed commands.
-public class FarmTests
+// A game played from the start: the menu's Play, then typed commands.
+public class FarmGame
 {
     protected MoneyBehaviour money;
     protected InventoryBehaviour inventory;
     protected SeedsBehaviour seeds;
     protected GameStats stats;
 
-    public FarmTests()
+    public FarmGame()
     {
         Game.Start();
         Game.Run("click Play");
@@ -20,8 +20,12 @@ public class FarmTests
         stats = Game.Find<GameStats>("GameStats");
     }
 
-    protected static string Sprite(string name) => Game.Find<SpriteRenderer>(name).sprite.name;
+    protected static string Sprite(string name) => Game.Find<SpriteRenderer>(name).sprite?.name;
+}
 
+// The farming loop.
+public class FarmTests : FarmGame
+{
     [Fact]
     public void WalkingMovesThePlayerWithCameraSpriteAnimatorAndFootsteps()
     {
