@@ -91,14 +91,16 @@ public static class Game
             case "leave":
                 GameObject target = Find(arg);
                 if (target == null || !target.activeInHierarchy) { output.AppendLine($"no active object named '{arg}'"); return; }
-                if (words[0] == "hover") foreach (IPointerEnterHandler h in target.GetComponents<IPointerEnterHandler>()) h.OnPointerEnter(new PointerEventData());
-                else if (words[0] == "leave") foreach (IPointerExitHandler h in target.GetComponents<IPointerExitHandler>()) h.OnPointerExit(new PointerEventData());
-                else if (target.GetComponent<Button>() is Button button)
+                if (words[0] == "click" && target.GetComponent<Button>() is Button button && !button.interactable) { output.AppendLine($"'{arg}' is not interactable"); return; }
+                try
                 {
-                    if (!button.interactable) { output.AppendLine($"'{arg}' is not interactable"); return; }
-                    button.onClick.Invoke();
+                    Use(words[0], target);
                 }
-                else foreach (MonoBehaviour b in target.GetComponents<MonoBehaviour>().Where(b => b.enabled)) Engine.Send(b, "OnMouseDown");
+                catch (Exception e)
+                {
+                    // As in Unity, a script's exception is logged and the game goes on.
+                    Debug.Log($"{e.GetType().Name} in {words[0]} {arg}: {e.Message}");
+                }
                 Frames(0);
                 break;
             case "press":
@@ -133,6 +135,14 @@ public static class Game
         }
     }
 
+    static void Use(string verb, GameObject target)
+    {
+        if (verb == "hover") foreach (IPointerEnterHandler h in target.GetComponents<IPointerEnterHandler>()) h.OnPointerEnter(new PointerEventData());
+        else if (verb == "leave") foreach (IPointerExitHandler h in target.GetComponents<IPointerExitHandler>()) h.OnPointerExit(new PointerEventData());
+        else if (target.GetComponent<Button>() is Button button) button.onClick.Invoke();
+        else foreach (MonoBehaviour b in target.GetComponents<MonoBehaviour>().Where(b => b.enabled)) Engine.Send(b, "OnMouseDown");
+    }
+
     static void Show()
     {
         output.AppendLine($"== {Engine.scene} ==");
@@ -140,6 +150,8 @@ public static class Game
         {
             StringBuilder line = new StringBuilder();
             if (o.GetComponent<Rigidbody2D>() != null) line.Append($" at {o.transform.position}");
+            if (o.transform is RectTransform rect && (rect.sizeDelta.x != 0 || rect.sizeDelta.y != 0)) line.Append($" [size {rect.sizeDelta}]");
+            if (o.transform.localScale.ToString() != "(1, 1, 1)") line.Append($" [scale {o.transform.localScale}]");
             if (o.GetComponent<Button>() is Button button) line.Append(button.interactable ? " [button]" : " [button, locked]");
             if (o.GetComponent<Image>() is Image image && image.enabled) line.Append(" [image]");
             if (o.GetComponent<SpriteRenderer>() is SpriteRenderer sprite) line.Append($" [sprite {sprite.sprite?.name ?? "none"}]");

@@ -30,7 +30,7 @@ public class AutoPlanterBehaviour : MonoBehaviour
     bool Tomato;
     float distance;
 
-    void start()
+    void Start()
     {
         SetSprite = GetComponent<SpriteRenderer>();
     }
