@@ -1,6 +1,7 @@
 // The start: it does the part of Unity's player. It builds each scene (Scenes.cs) and runs its
 // frames from typed commands, printing the screen as text.
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using UnityEngine;
@@ -24,6 +25,7 @@ public static class Game
     // Loads the first scene afresh: the tests start each game this way.
     public static void Start()
     {
+        CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
         ended = false;
         Engine.quit = false;
         Time.timeScale = 1;
@@ -45,7 +47,7 @@ public static class Game
         return text;
     }
 
-    // Runs the command lines, each followed by at least one frame, and returns what they printed.
+    // Runs the command lines, each that can be done followed by at least one frame, and returns what they printed.
     public static string Run(params string[] lines)
     {
         foreach (string line in lines.SelectMany(l => l.Split('\n')))

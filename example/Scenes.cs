@@ -52,7 +52,7 @@ public static class Scenes
         return image;
     }
 
-    static Art Placeholder<Art>(string name) where Art : UnityEngine.Object, new() => new Art { name = name };
+    static T Placeholder<T>(string name) where T : UnityEngine.Object, new() => new T { name = name };
 
     // Adds a script with its art: every Sprite and AudioClip field gets the placeholder of its name.
     static T Add<T>(GameObject o, Action<T> wire = null) where T : MonoBehaviour, new()

@@ -132,15 +132,14 @@ namespace UnityEngine
 
         // Calls a script's method found by its exact name, public or private. Like Unity, an exception
         // is logged and the frame goes on.
-        public static bool Send(Component target, string method, params object[] args)
+        public static void Send(Component target, string method, params object[] args)
         {
             Type type = target.GetType();
             if (!methods.TryGetValue((type, method), out MethodInfo info))
                 methods[(type, method)] = info = type.GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-            if (info == null) return false;
+            if (info == null) return;
             try { info.Invoke(target, info.GetParameters().Length == 0 ? null : args); }
             catch (TargetInvocationException e) { Debug.Log($"{e.InnerException.GetType().Name} in {type.Name}.{method}: {e.InnerException.Message}"); }
-            return true;
         }
 
         static IEnumerable<MonoBehaviour> Running() => objects.ToList()
