@@ -1,4 +1,4 @@
-// A plain stand-in for Unity's UI and event system, written for this project: texts, images and
+// A plain stand-in for Unity's engine, written for this project: its UI and event system, texts, images and
 // buttons as values, and the pointer handlers the host calls on hover.
 using System;
 using System.Collections.Generic;
