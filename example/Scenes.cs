@@ -95,6 +95,12 @@ public static class Scenes
         return box;
     }
 
+    // Wires a script's fields Land1..Land8 to the eight lands, in order.
+    static void EightLands(MonoBehaviour script, object[] lands)
+    {
+        for (int i = 0; i < 8; i++) script.GetType().GetField("Land" + (i + 1)).SetValue(script, lands[i]);
+    }
+
     static readonly string[] Crops = { "Wheat", "Corn", "Potato", "Carrot", "Pumpkin", "Tomato" };
 
     static void SampleScene()
@@ -206,12 +212,7 @@ public static class Scenes
                 v.PlayerPos = player.transform; v.Money = money; v.inventory = inventory; v.ttGrow = growth;
             });
         }
-        AutoPlanterBehaviour planter = Add<AutoPlanterBehaviour>(World("AutoPlanter", 14.25f, 0), a =>
-        {
-            a.Land1 = autoLands[0]; a.Land2 = autoLands[1]; a.Land3 = autoLands[2]; a.Land4 = autoLands[3];
-            a.Land5 = autoLands[4]; a.Land6 = autoLands[5]; a.Land7 = autoLands[6]; a.Land8 = autoLands[7];
-            a.PlayerPos = player.transform;
-        });
+        AutoPlanterBehaviour planter = Add<AutoPlanterBehaviour>(World("AutoPlanter", 14.25f, 0), a => { EightLands(a, autoLands); a.PlayerPos = player.transform; });
         planter.gameObject.AddComponent<SpriteRenderer>();
 
         GameObject lock2 = World("Lock2", 4.25f, 14);
@@ -237,23 +238,11 @@ public static class Scenes
         SignMessageBehaviour sign = Add<SignMessageBehaviour>(World("Sign", -3, 0), s => { s.PlayerPos = player.transform; s.SignDist = 2; s.limit = 600; });
 
         GameObject collector = World("Collector", 0, 0, false);
-        Add<CollectorController>(collector, c =>
-        {
-            c.Land1 = lands[0]; c.Land2 = lands[1]; c.Land3 = lands[2]; c.Land4 = lands[3];
-            c.Land5 = lands[4]; c.Land6 = lands[5]; c.Land7 = lands[6]; c.Land8 = lands[7];
-        });
+        Add<CollectorController>(collector, c => EightLands(c, lands));
         GameObject fastGrow = World("FastGrow", 0, 0, false);
-        Add<FastGrowBehaviour>(fastGrow, f =>
-        {
-            f.Land1 = landObjects[0]; f.Land2 = landObjects[1]; f.Land3 = landObjects[2]; f.Land4 = landObjects[3];
-            f.Land5 = landObjects[4]; f.Land6 = landObjects[5]; f.Land7 = landObjects[6]; f.Land8 = landObjects[7];
-        });
+        Add<FastGrowBehaviour>(fastGrow, f => EightLands(f, landObjects));
         GameObject bigMoney = World("BigMoney", 0, 0, false);
-        Add<BigMoneyPBehaviour>(bigMoney, f =>
-        {
-            f.Land1 = landObjects[0]; f.Land2 = landObjects[1]; f.Land3 = landObjects[2]; f.Land4 = landObjects[3];
-            f.Land5 = landObjects[4]; f.Land6 = landObjects[5]; f.Land7 = landObjects[6]; f.Land8 = landObjects[7];
-        });
+        Add<BigMoneyPBehaviour>(bigMoney, f => EightLands(f, landObjects));
 
         // The arrows that point to grown crops, one for the lands and one for the auto lands.
         PointingArrowBehaviour arrow = Arrow("", landObjects, player, camera);
