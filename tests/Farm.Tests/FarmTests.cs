@@ -173,8 +173,10 @@ public class FarmTests : FarmGame
         Game.Run("press Escape", "click Resume");
         Assert.Equal(1, Time.timeScale);
         Assert.False(Game.Find("Pause").activeSelf);
+        Game.Run("press Escape");
+        Assert.True(Game.Find("Pause").activeSelf);
 
-        Game.Run("press Escape", "press Escape", "click OpenGuide");
+        Game.Run("click OpenGuide");
         Assert.True(Game.Find("GuidePanel").activeSelf && !Game.Find("Pause").activeSelf);
         Game.Run("click CloseGuide", "click Speed");
         Assert.Equal(0.2f, Game.Find<Growth>("Growth").WheatTime, 3);

@@ -115,6 +115,8 @@ public class ProgressionTests : FarmGame
         Assert.False(Game.Find("Inventory").activeSelf);
         Assert.Equal(0, Time.timeScale);
         Assert.Contains("-- scene MainMenu loaded", Game.Run("press Space"));
+        Game.Run("click Play", "hold D 1");
+        Assert.Equal(4, Game.Find("Player").transform.position.x, 0.1);
     }
 
     [Fact]

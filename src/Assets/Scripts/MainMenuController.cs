@@ -8,6 +8,7 @@ public class MainMenuController : MonoBehaviour
     public GameObject credits;
     public void PlayButton()
     {
+        Time.timeScale = 1;
         SceneManager.LoadScene("SampleScene");
     }
 

@@ -92,6 +92,7 @@ public class TimeController : MonoBehaviour
     {
         Time.timeScale= 1;
         Pause.SetActive(false);
+        counter = 0;
     }
 
     public void Enterguide()
