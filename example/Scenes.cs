@@ -1,5 +1,5 @@
-// The start's scenes, built in code the way the Unity editor wires them (see SCENES.md of the
-// project's steering notes). Sprites and audio clips are blank placeholders named after their field.
+// The start's scenes, built in code the way the Unity editor wires them: each object with its
+// scripts, their fields and buttons. Sprites and audio clips are blank placeholders named after their field.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -12,7 +12,12 @@ public static class Scenes
     {
         if (name == "MainMenu") MainMenu();
         if (name == "SampleScene") SampleScene();
+        if (name == "WinScreen") Label("WinText", null, "The farm is bought: you win!");
     }
+
+    const string GuideWords = "Walk with W A S D. B opens the seed shop; choose a seed with 1 to 6 or the wheel, "
+        + "click a land near you to plant it, and click it again when it is grown to harvest it. Pay the tax bill every round, "
+        + "unlock crops, upgrades and land, and grow the final tree to win. Escape pauses.";
 
     static GameObject World(string name, float x = 0, float y = 0, bool active = true)
     {
@@ -74,9 +79,7 @@ public static class Scenes
         Click("Exit", menu.gameObject, menu.ExitButton);
         Click("Guide", menu.gameObject, menu.Guide);
         Click("Credits", menu.gameObject, menu.Credits);
-        menu.GuideText = Label("GuideText", null, "Walk with W A S D. B opens the seed shop; choose a seed with 1 to 6 or the wheel, "
-            + "click a land near you to plant it, and click it again when it is grown to harvest it. Pay the tax bill every round, "
-            + "unlock crops, upgrades and land, and grow the final tree to win. Escape pauses.", false).gameObject;
+        menu.GuideText = Label("GuideText", null, GuideWords, false).gameObject;
         Click("CloseGuide", menu.GuideText, menu.Exitguide);
         menu.credits = Ui("CreditsPanel", null, false);
         Add<Credits>(menu.credits, c => c.credits = Enumerable.Range(1, 6).Select(i => Picture("Credit" + i, menu.credits, false)).ToArray());
@@ -204,8 +207,9 @@ public static class Scenes
         for (int i = 0; i < 8; i++)
         {
             GameObject land = World("AutoLand" + (i + 1), 12 + 1.5f * (i % 4), i < 4 ? 2 : 3.5f);
-            land.AddComponent<SpriteRenderer>();
+            SpriteRenderer renderer = land.AddComponent<SpriteRenderer>();
             LandSpriteSetter setter = Add<LandSpriteSetter>(land, s => { s.Player = player; s.money = money; s.stats = stats; });
+            renderer.sprite = setter.DefaultLand;
             autoLands[i] = Add<AutoVegetables>(land, v =>
             {
                 v.Land = setter; v.Seeds = seeds; v.shop = shop; v.money = money; v.stats = stats;
@@ -213,7 +217,7 @@ public static class Scenes
             });
         }
         AutoPlanterBehaviour planter = Add<AutoPlanterBehaviour>(World("AutoPlanter", 14.25f, 0), a => { EightLands(a, autoLands); a.PlayerPos = player.transform; });
-        planter.gameObject.AddComponent<SpriteRenderer>();
+        planter.gameObject.AddComponent<SpriteRenderer>().sprite = planter.BDefault;
 
         GameObject lock2 = World("Lock2", 4.25f, 14);
         GameObject lock2Fence = World("Lock2Fence", 4.25f, 14);
@@ -230,7 +234,7 @@ public static class Scenes
         foreach (GameObject wall in walls) Box(wall, 1, 1000);
 
         GameObject river = World("River", 25, 0);
-        river.AddComponent<AudioSource>();
+        river.AddComponent<AudioSource>().clip = Placeholder<AudioClip>("River");
         Add<RiverBehaviour>(river);
         GameObject winParcel = World("WinParcel", -4, 4);
         winParcel.AddComponent<SpriteRenderer>();
@@ -340,7 +344,7 @@ public static class Scenes
         Click("Speed", time.Pause, time.Time2x);
         Click("SpeedReset", time.Pause, time.TimeReset);
         Click("Cheat", time.Pause, cheat.cheatCode);
-        time.guide = Ui("GuidePanel", null, false);
+        time.guide = Label("GuidePanel", null, GuideWords, false).gameObject;
         Click("CloseGuide", time.guide, time.ExitGuide);
         MessageScale message = Add<MessageScale>(Ui("MessagePanel", time.guide));
         Click("OpenMessage", message.gameObject, message.openMesssage);

@@ -26,7 +26,7 @@ public class AutomationTests : FarmGame
         Game.Run("click AutoWheat");
         Assert.Equal("BWheat", Sprite("AutoPlanter"));
         Assert.False(Game.Find("AutoPlanterInfo").activeSelf);
-        Assert.Null(Sprite("AutoLand1"));
+        Assert.Equal("DefaultLand", Sprite("AutoLand1"));
         money.money = 108;
         Game.Run("wait 0");
         Assert.All(Enumerable.Range(1, 8), i => Assert.Equal("Wheat0", Sprite("AutoLand" + i)));
