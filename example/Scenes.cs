@@ -230,7 +230,7 @@ public static class Scenes
         ParcelsLock autoParcelLock = Add<ParcelsLock>(autoLock, l => { l.money = money; l.locker = autoLockFence; l.price = 500; });
         BuyButton_A buyAutoParcel = Add<BuyButton_A>(autoLock, b => { b.money = money; b.Lock = autoParcelLock; });
 
-        GameObject[] walls = new[] { "Stairs", "Bridge", "Fence", "Fence2", "Bridge2" }.Select((name, i) => World(name, 10 + 10 * i, 0)).ToArray();
+        GameObject[] walls = new[] { "Stairs", "Bridge", "Fence", "Bridge2", "Fence2" }.Select((name, i) => World(name, 10 + 10 * i, 0)).ToArray();
         foreach (GameObject wall in walls) Box(wall, 1, 1000);
 
         GameObject river = World("River", 25, 0);
@@ -297,7 +297,7 @@ public static class Scenes
         MapUnlock map = Add<MapUnlock>(upgrades, m =>
         {
             m.Tax = clock; m.currency = money; m.Stairs = walls[0]; m.Bridge = walls[1].GetComponent<BoxCollider2D>(); m.Fence = walls[2];
-            m.Fence2 = walls[3]; m.Bridge2 = walls[4].GetComponent<BoxCollider2D>();
+            m.Bridge2 = walls[3].GetComponent<BoxCollider2D>(); m.Fence2 = walls[4];
             m.StairsPrice = 0; m.BridgePrice = 200; m.FencePrice = 1000; m.Bridge2Price = 5000; m.Fence2Price = 10000;
         });
         map.StairsU = Click("UnlockStairs", upgrades, map.UnlockStairs);

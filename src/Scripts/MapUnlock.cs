@@ -70,7 +70,7 @@ public class MapUnlock : MonoBehaviour
     {
         if (currency.money >= Bridge2Price && FenceUnlocked == true)
         {
-            Fence2.SetActive(false);
+            Bridge2.enabled = false;
             Bridge2U.interactable = false;
             Fence2U.interactable = true;
             currency.money -= Bridge2Price;

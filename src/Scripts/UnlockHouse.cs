@@ -54,7 +54,6 @@ public class UnlockHouse : MonoBehaviour
             U3.interactable = true;
             currency.money -= Price2;
             Unlocked2 = true;
-            Tax.TaxBill *= 1.7f;
         }
     }
     public void AddChance10()

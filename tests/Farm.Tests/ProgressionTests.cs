@@ -40,7 +40,7 @@ public class ProgressionTests : FarmGame
         Game.Run("click HouseTime10");
         Assert.Equal(9, growth.WheatTime, 0.01);
         Game.Run("click HouseTax", "click HouseChance", "click HouseTime20", "click HouseSure");
-        Assert.Equal(10 * 1.7 * 0.9 * System.Math.Pow(1.7, 4), Game.Find<TimeDisplayer>("TimeText").TaxBill, 0.01);
+        Assert.Equal(10 * 1.7 * 0.9 * System.Math.Pow(1.7, 3), Game.Find<TimeDisplayer>("TimeText").TaxBill, 0.01);
         Assert.Equal(10, money.TomatoDbChance);
         Assert.Equal(7.2, growth.WheatTime, 0.01);
         Assert.Equal(10, seeds.PumpkinChance);
