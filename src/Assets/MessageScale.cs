@@ -5,7 +5,6 @@ public class MessageScale : MonoBehaviour
     float i;
     public void openMesssage()
     {
-        RectTransform rect = GetComponent<RectTransform>();
         i = 0f;
         while (i <= 1000)
         {

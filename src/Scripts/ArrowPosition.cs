@@ -15,7 +15,6 @@ public class ArrowPosition : MonoBehaviour
 
     void Update()
     {
-        Vector3 pos_onscreen = Camera.main.WorldToScreenPoint(Land);
         transform.localPosition = new Vector3(20,0,0);
         Vector3 uiPosition = Camera.main.WorldToScreenPoint(transform.position);
    

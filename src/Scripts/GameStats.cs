@@ -36,23 +36,18 @@ public class GameStats : MonoBehaviour
 
     void Update()
     {
-        totalseeds.ToString();
         TotalS = "                You have used: " + totalseeds.ToString() + " seeds";
         TotalSeedsUsed.text = TotalS;
 
-        SuccessfullSeeds.ToString();
         SuccessS = "     You successfully planted: " + SuccessfullSeeds.ToString() + " seeds";
         SuccessfullyPlantedSeeds.text = SuccessS;
 
-        FailSeeds.ToString();
         FailS = "          You failed planting: " + FailSeeds.ToString() + " seeds";
         FailedSeeds.text = FailS;
 
-        DieSeeds.ToString();
         DieS = "                   Died seeds: " + DieSeeds.ToString();
         DiedSeeds.text = DieS;
 
-        DoubleSeeds.ToString();
         DoubleS = "The amount of doubles you got: " + DoubleSeeds.ToString();
         DoubledSeeds.text = DoubleS;
 
@@ -72,9 +67,6 @@ public class GameStats : MonoBehaviour
 
 
 
-        seconds.ToString();
-        minutes.ToString();
-        hours.ToString();
         PlayT = "    You have been playing for: " + ((int)hours).ToString() + ": " + ((int)minutes).ToString() + ": " + ((int)seconds).ToString();
         PlayedTime.text = PlayT;
     }

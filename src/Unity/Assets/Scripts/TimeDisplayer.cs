@@ -68,9 +68,6 @@ public class TimeDisplayer : MonoBehaviour
             AlChanged = true;
         }
 
-        secondtime.ToString();
-        minutes.ToString();
-
         //Display Text
         if (minutes > 9 && secondtime >= 10)
         {
