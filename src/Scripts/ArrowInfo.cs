@@ -16,8 +16,8 @@ public class ArrowInfo : MonoBehaviour
 
     void Update()
     {
-        foreach (GameObject Tomato in Land) {
-            VegetableBehaviour growStage = Tomato.GetComponent<VegetableBehaviour>();
+        foreach (GameObject land in Land) {
+            VegetableBehaviour growStage = land.GetComponent<VegetableBehaviour>();
             if (growStage.growth == 2)
             {
                 count = count + 1;

@@ -15,9 +15,9 @@ public class AutoArrowInfo : MonoBehaviour
 
     void Update()
     {
-        foreach (GameObject Tomato in Land)
+        foreach (GameObject land in Land)
         {
-            AutoVegetables growStage = Tomato.GetComponent<AutoVegetables>();
+            AutoVegetables growStage = land.GetComponent<AutoVegetables>();
             if (growStage.growth == 2)
             {
                 count = count + 1;

@@ -13,9 +13,9 @@ public class PointingArrowBehaviour : MonoBehaviour
 
     void Start()
     {
-        foreach (Transform child in Land)
+        foreach (Transform land in Land)
         {
-            midPoint += child.position;
+            midPoint += land.position;
             total++;
         }
         midPoint /= total;

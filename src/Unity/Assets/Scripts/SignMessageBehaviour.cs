@@ -14,7 +14,7 @@ public class SignMessageBehaviour : MonoBehaviour
 
     public int limit;
 
-    private float i;
+    private float width;
 
 
     void Update()
@@ -25,10 +25,10 @@ public class SignMessageBehaviour : MonoBehaviour
         {
             
             sign.SetActive(true);
-            if (i < limit)
+            if (width < limit)
             {
-                sign.GetComponent<RectTransform>().sizeDelta = new Vector2(i, i / 3);
-                i += 1500 * Time.deltaTime;
+                sign.GetComponent<RectTransform>().sizeDelta = new Vector2(width, width / 3);
+                width += 1500 * Time.deltaTime;
             }
             else
             {
@@ -39,10 +39,10 @@ public class SignMessageBehaviour : MonoBehaviour
         }
         else
         {
-            if (i > 0)
+            if (width > 0)
             {
-                sign.GetComponent<RectTransform>().sizeDelta = new Vector2(i, i / 3);
-                i -= 1500 * Time.deltaTime;
+                sign.GetComponent<RectTransform>().sizeDelta = new Vector2(width, width / 3);
+                width -= 1500 * Time.deltaTime;
             }
             else
             {
