@@ -5,13 +5,7 @@ using UnityEngine.EventSystems;
 public class ArrowPosition : MonoBehaviour
 {
     public PointingArrowBehaviour arrowPos;        
-    private Vector3 Land;
     private float offset = 100f;
-    void Start()
-    {
-        Land = arrowPos.midPoint;
-        Land.z = 0;
-    }
 
     void Update()
     {
